@@ -1,0 +1,133 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+
+public class CollisionDetection4 : MonoBehaviour
+{
+    public GameObject you;
+    public GameObject yourhealth;
+    public GameObject herhealth;
+    public GameObject hideToken;
+    public GameObject hideScreen;
+    public int hideScreenTimer;
+
+    public bool hide; //once player has collided with hide token and hide screen disables player and grants a visual indication of doing ones best
+
+
+    public bool hidden;
+    
+    public GameObject care8;
+    public GameObject care4;
+    public GameObject care9;
+    public int careNum;
+
+    public float yourhealthx = 3.14f;
+    public float herhealthx = 2f;
+
+    public AudioClip injury;
+    public AudioSource injurySounds;
+    public Text hideText;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+     
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+       yourhealth.transform.localScale = new Vector3(yourhealthx ,0.5f ,1f); //the timer bar for personal health
+       herhealth.transform.localScale = new Vector3(herhealthx ,0.5f ,1f); //the timer bar for her health
+
+     if(hide)
+     {
+        hideScreenTimer++;
+        if(hideScreenTimer > 10 && hideScreenTimer < 100)
+        {
+            hideScreen.transform.position = new Vector3(0 ,9 ,0); //sets the screens position to exist in front of play space
+            hideText.text = "you're doing your best. take a quick break.";
+        }
+        if(hideScreenTimer >= 100)
+        {
+            hideScreen.transform.position = new Vector3(0 ,-50 ,0); //sets the screens position to exist below play space
+            hideText.text = string.Empty;
+            hide = false;
+            hidden = true; //the hide token disappearing and checking for on and off behavior
+        }
+     }
+
+        if(Input.GetKeyDown(KeyCode.C))
+        {
+            careNum = Random.Range(1,4);
+        }
+        if(Input.GetKeyUp(KeyCode.C))
+        {
+            careNum = 0;
+        }
+
+      if(careNum == 1)
+      {
+          care4.transform.localScale = new Vector3(0.15f ,0.15f ,1f);
+      }
+
+      else if(careNum == 2)
+      {
+          care8.transform.localScale = new Vector3(0.15f ,0.15f ,1f);
+      }
+      else if(careNum == 3)
+      {
+          care9.transform.localScale = new Vector3(0.15f ,0.15f ,1f);
+      }
+
+
+        if(careNum == 0)
+        {
+            care4.transform.localScale = new Vector3(0f ,0f ,0f);
+            care8.transform.localScale = new Vector3(0f ,0f ,0f);
+            care9.transform.localScale = new Vector3(0f ,0f ,0f);
+
+        }
+    }
+    
+    void OnTriggerEnter(Collider objectWeTouched)
+    {
+        if(objectWeTouched.tag == "TriggerObj") //Checks tag of theobject we touched
+        {
+                yourhealthx -= 0.7f; //lowers health for the health bars function,
+                herhealthx -= 0.7f; //both masc and fem
+                yourhealth.transform.position -= new Vector3(0f, 0.7f, 0f); //drops the healthbar for the health bars function,
+                herhealth.transform.position -= new Vector3(0f, 0.7f, 0f); //both masc and fem
+                injurySounds.PlayOneShot(injury,1f);
+        }
+        if(objectWeTouched.tag == "TriggerObj" && Input.GetKey(KeyCode.C)) //Checks tag of theobject we touched
+        {
+                yourhealthx -= 0.25f; //lowers health for the health bars function,
+                herhealthx -= 0.25f; //both masc and fem
+                yourhealthx += 0.7f;
+                herhealthx += 0.7f;
+                yourhealth.transform.position -= new Vector3(0f, 0.25f, 0f); //drops the healthbar for the health bars function,
+                herhealth.transform.position -= new Vector3(0f, 0.25f, 0f); //both masc and fem
+        }
+        else if(objectWeTouched.tag == "TriggerObj" && Input.GetKey(KeyCode.H) && !hidden)
+        {
+           Destroy(hideToken);
+           yourhealthx += 0.7f;
+           herhealthx += 0.7f;
+           hide = true;
+        }
+
+        if(yourhealthx <= 0) //stops health from dripping into negative values
+        {
+            yourhealthx = 0;
+            Scene scene = SceneManager.GetActiveScene();
+            SceneManager.LoadSceneAsync(scene.buildIndex);
+        }
+        if(herhealthx <= 0) //stops health from dripping into negative values
+        {
+
+            herhealthx = 0;
+      SceneManager.LoadSceneAsync(SceneManager.GetActiveScene().buildIndex);
+        }
+    }
+}
