@@ -40,7 +40,8 @@ public class LevelsTests
 
         host.Play("h");
         Assert.Null(GameObject.Find("hideToken"));
-        host.Play("wait 10");
+        host.Play("h");
+        host.Play("wait 9");
         Health(1.94f, 0.8f);
         Assert.Equal(new Vector3(0f, 0f, 0f), Position("hideScreen"));
         host.Play("");

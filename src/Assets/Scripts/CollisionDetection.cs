@@ -66,7 +66,7 @@ public class CollisionDetection : MonoBehaviour
             instructions.text = "press h to hide and regain some energy || hold c to comfort as you pass by a trigger";
         }
      }
-        if(Input.GetKey(KeyCode.H) && !hidden)
+        if(Input.GetKey(KeyCode.H) && !hide && !hidden)
         {
            Destroy(hideToken); //destroys hide token crystal
            yourhealthx += 0.05f; //adds some health

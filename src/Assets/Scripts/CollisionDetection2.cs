@@ -60,7 +60,7 @@ public class CollisionDetection2 : MonoBehaviour
             hidden = true; //the hide token disappearing and checking for on and off behavior
         }
      }
-        if(Input.GetKey(KeyCode.H) && !hidden)
+        if(Input.GetKey(KeyCode.H) && !hide && !hidden)
         {
            Destroy(hideToken); //destroys hide token crystal
            yourhealthx += 0.05f; //adds some health
