@@ -128,8 +128,7 @@ public class CollisionDetection : MonoBehaviour
         if(yourhealthx <= 0) //stops health from dripping into negative values
         {
             yourhealthx = 0; //limits to 0
-            Scene scene = SceneManager.GetActiveScene(); //gets active scene
-            SceneManager.LoadSceneAsync(scene.buildIndex); //restarts the level from death
+            SceneManager.LoadSceneAsync(SceneManager.GetActiveScene().buildIndex); //restarts the level from death
         }
         if(herhealthx <= 0) //stops health from dripping into negative values
         {

@@ -124,8 +124,7 @@ public class CollisionDetection2 : MonoBehaviour
         if(yourhealthx <= 0) //stops health from dripping into negative values
         {
             yourhealthx = 0;
-            Scene scene = SceneManager.GetActiveScene(); //restores scene to initial call when player has failed
-            SceneManager.LoadSceneAsync(scene.buildIndex);
+            SceneManager.LoadSceneAsync(SceneManager.GetActiveScene().buildIndex); //restores scene to initial call when player has failed
         }
         if(herhealthx <= 0) //stops health from dripping into negative values
         {

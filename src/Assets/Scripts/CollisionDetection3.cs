@@ -126,8 +126,7 @@ public class CollisionDetection3 : MonoBehaviour
         if(yourhealthx <= 0) //stops health from dripping into negative values
         {
             yourhealthx = 0;
-            Scene scene = SceneManager.GetActiveScene(); //brings scene to initial call in case of player death
-            SceneManager.LoadSceneAsync(scene.buildIndex);
+            SceneManager.LoadSceneAsync(SceneManager.GetActiveScene().buildIndex); //brings scene to initial call in case of player death
         }
         if(herhealthx <= 0) //stops health from dripping into negative values
         {

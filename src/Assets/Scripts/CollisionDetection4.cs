@@ -120,8 +120,7 @@ public class CollisionDetection4 : MonoBehaviour
         if(yourhealthx <= 0) //stops health from dripping into negative values
         {
             yourhealthx = 0;
-            Scene scene = SceneManager.GetActiveScene();
-            SceneManager.LoadSceneAsync(scene.buildIndex);
+            SceneManager.LoadSceneAsync(SceneManager.GetActiveScene().buildIndex);
         }
         if(herhealthx <= 0) //stops health from dripping into negative values
         {
